@@ -2,12 +2,73 @@ using Nemerle;
 using Nemerle.Peg;
 using Nemerle.Collections;
 using Nemerle.Utility;
+using System.Globalization;
 
 namespace CSharpParser
 {
   public partial class Parser
   {
     #region Lexical:
+    // Rule: s
+    private int __GENERATED_PEG__RULE__s__(int pos, string text)
+    {
+      // Skips white space (category Zs, tab, vertical tab, form feed) and the four line ends. An
+      // empty run is a match, so this rule never fails.
+      int p = pos;
+      while (p < text.Length)
+      {
+        char ch = text[p];
+        if (!(char.GetUnicodeCategory(ch) == UnicodeCategory.SpaceSeparator
+              || ch == '\u0009' || ch == '\u000B' || ch == '\u000C'
+              || ch == '\u000A' || ch == '\u000D' || ch == '\u2028' || ch == '\u2029'))
+          break;
+        p++;
+      }
+
+      return p;
+    }
+
+    // Rule: S
+    private int __GENERATED_PEG__RULE__S__(int pos, string text)
+    {
+      // An identifier-part character right after a keyword fails the keyword, so "nullable" holds
+      // no null. At the end of the text the keyword stands.
+      if (pos < text.Length)
+      {
+        UnicodeCategory category = char.GetUnicodeCategory(text[pos]);
+        if (char.IsLetterOrDigit(text[pos])
+            || category == UnicodeCategory.LetterNumber
+            || category == UnicodeCategory.ConnectorPunctuation
+            || category == UnicodeCategory.NonSpacingMark
+            || category == UnicodeCategory.SpacingCombiningMark
+            || category == UnicodeCategory.Format)
+          return -1;
+      }
+
+      return __GENERATED_PEG__RULE__s__(pos, text);
+    }
+
+    // Rule: booleanLiteral
+    private int __GENERATED_PEG__RULE__booleanLiteral__(int pos, string text)
+    {
+      int result = -1;
+      if (pos + 3 < text.Length
+          && text[pos] == 't'
+          && text[pos + 1] == 'r'
+          && text[pos + 2] == 'u'
+          && text[pos + 3] == 'e')
+        result = pos + 4;
+      else if (pos + 4 < text.Length
+          && text[pos] == 'f'
+          && text[pos + 1] == 'a'
+          && text[pos + 2] == 'l'
+          && text[pos + 3] == 's'
+          && text[pos + 4] == 'e')
+        result = pos + 5;
+
+      return result < 0 ? -1 : __GENERATED_PEG__RULE__S__(result, text);
+    }
+
     // Rule: nullLiteral
     private int __GENERATED_PEG__RULE__nullLiteral__(int pos, string text)
     {
@@ -654,6 +715,58 @@ namespace CSharpParser
     {
       return __GENERATED_PEG__RULE__predefinedType__(pos, text);
     }
+
+    private static readonly string[] predefinedTypeNames =
+    {
+      "bool", "byte", "char", "decimal", "double", "float", "int", "long", "object", "sbyte",
+      "short", "string", "uint", "ulong", "ushort"
+    };
+
+    // Rule: predefinedType
+    private int __GENERATED_PEG__RULE__predefinedType__(int pos, string text)
+    {
+      // No name is the start of another, so the first name that matches is the only candidate.
+      foreach (string name in predefinedTypeNames)
+      {
+        if (string.CompareOrdinal(text, pos, name, 0, name.Length) == 0)
+          return __GENERATED_PEG__RULE__S__(pos + name.Length, text);
+      }
+
+      return -1;
+    }
+
+    // Rule: expression
+    private int __GENERATED_PEG__RULE__expression__(int pos, string text)
+    {
+      // Each primary expression ends with its own trailing spaces.
+      int result = __GENERATED_PEG__RULE__literalExpression__(pos, text);
+      if (result < 0)
+      {
+        result = __GENERATED_PEG__RULE__parenthesizedExpression__(pos, text);
+        if (result < 0)
+        {
+          result = __GENERATED_PEG__RULE__thisAccess__(pos, text);
+          if (result < 0)
+          {
+            result = __GENERATED_PEG__RULE__baseAccess__(pos, text);
+            if (result < 0)
+              result = __GENERATED_PEG__RULE__predefinedAccess__(pos, text);
+          }
+        }
+      }
+
+      return result;
+    }
     #endregion
+
+    /// <summary>
+    /// Skips leading spaces, then matches one expression. Returns the position just past the
+    /// expression and its trailing spaces, or -1 where no expression starts. The text is one whole
+    /// expression where the result equals text.Length.
+    /// </summary>
+    public int Parse(string text)
+    {
+      return __GENERATED_PEG__RULE__expression__(__GENERATED_PEG__RULE__s__(0, text), text);
+    }
   }
 }
