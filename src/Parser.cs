@@ -625,8 +625,8 @@ namespace CSharpParser
     // Rule: literal
     private int __GENERATED_PEG__RULE__literal__(int pos, string text)
     {
-      // Order matters. Real is tried before integer so that "1.5" is not cut at "1", and null is
-      // tried as the keyword before the other literal forms.
+      // Order matters. Real is tried before integer so that "1.5" is not cut at "1", and the
+      // keywords true, false and null are tried before the other literal forms.
       int result = __GENERATED_PEG__RULE__booleanLiteral__(pos, text);
       if (result < 0)
       {
