@@ -325,13 +325,9 @@ namespace CSharpParser {
     private int __GENERATED_PEG__MaxRollback___ordering__ = -1;
     private int __GENERATED_PEG__Memeoize_End__ordering__ = -1;
     private int __GENERATED_PEG__Memeoize_Pos__ordering__ = -1;
-    /// <summary>
-    /// This rule name is used exactly as spelled. Every field of the triple must carry the
-    /// identical rule part, or the three no longer belong to the same rule.
-    /// </summary>
-    private int __GENERATED_PEG__MaxRollback___oderings__ = -1;
-    private int __GENERATED_PEG__Memeoize_End__oderings__ = -1;
-    private int __GENERATED_PEG__Memeoize_Pos__oderings__ = -1;
+    private int __GENERATED_PEG__MaxRollback___orderings__ = -1;
+    private int __GENERATED_PEG__Memeoize_End__orderings__ = -1;
+    private int __GENERATED_PEG__Memeoize_Pos__orderings__ = -1;
     private int __GENERATED_PEG__MaxRollback___orderbyClause__ = -1;
     private int __GENERATED_PEG__Memeoize_End__orderbyClause__ = -1;
     private int __GENERATED_PEG__Memeoize_Pos__orderbyClause__ = -1;
@@ -751,12 +747,9 @@ namespace CSharpParser {
     private int __GENERATED_PEG__MaxRollback___argumentName__ = -1;
     private int __GENERATED_PEG__Memeoize_End__argumentName__ = -1;
     private int __GENERATED_PEG__Memeoize_Pos__argumentName__ = -1;
-    /// <summary>
-    /// This rule name is used exactly as spelled, in the same way across all three fields.
-    /// </summary>
-    private int __GENERATED_PEG__MaxRollback___argumentModfier__ = -1;
-    private int __GENERATED_PEG__Memeoize_End__argumentModfier__ = -1;
-    private int __GENERATED_PEG__Memeoize_Pos__argumentModfier__ = -1;
+    private int __GENERATED_PEG__MaxRollback___argumentModifier__ = -1;
+    private int __GENERATED_PEG__Memeoize_End__argumentModifier__ = -1;
+    private int __GENERATED_PEG__Memeoize_Pos__argumentModifier__ = -1;
     private int __GENERATED_PEG__MaxRollback___argument__ = -1;
     private int __GENERATED_PEG__Memeoize_End__argument__ = -1;
     private int __GENERATED_PEG__Memeoize_Pos__argument__ = -1;
